@@ -201,6 +201,28 @@ namespace ZALTADOR.General.Registry
             }
         }
 
+        /// <summary>
+        /// Folder under AppPath where a downloaded update package waits to be installed.
+        /// </summary>
+        public static string UpdateDir
+        {
+            get
+            {
+                return "Updates";
+            }
+        }
+
+        /// <summary>
+        /// File name of the updater, both as it is downloaded and as it is installed in AppPath.
+        /// </summary>
+        public static string UpdateFilename
+        {
+            get
+            {
+                return "Updater.exe";
+            }
+        }
+
         public static string DefaultHTMLTemplateFilename
         {
             get

@@ -5,6 +5,8 @@ using RALMEFEN.i2Doc.DesignModel;
 
 namespace PseudocodeEditorWrapper
 {
+	public delegate void LineNumChangeHandler(object sender, LineNumChangeArgs e);
+
 	public class LineNumChangeArgs
 	{
 		private int oldLine; 

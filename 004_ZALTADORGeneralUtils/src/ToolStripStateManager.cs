@@ -126,6 +126,11 @@ namespace ZALTADOR.General.Utils {
 									toolStripContainer.LeftToolStripPanel.Controls.Add(toolStrip);
 								else if( panelAttribute.Value.ToLower().Equals("right") )
 									toolStripContainer.RightToolStripPanel.Controls.Add(toolStrip);
+								else
+									continue;
+								// Controls.Add leaves a strip that is already in the panel where it
+								// is, so its saved position is set here.
+								toolStrip.Location = new System.Drawing.Point(x, y);
 							}
 						}
 					}

@@ -1,0 +1,12 @@
+using ZALTADOR.General.Registry;
+
+namespace UpdateChecker
+{
+    /// <summary>
+    /// The edition context this checker is built for.
+    /// </summary>
+    static class PxcXctx
+    {
+        public const string UPDATE = RegistryConstants.CodeRocketDesigner;
+    }
+}
