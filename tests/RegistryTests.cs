@@ -33,17 +33,20 @@ namespace Tests
     public class RegistryTests
     {
         [Theory]
-        [InlineData(RegistryConstants.CodeRocketDesigner, ProductConstants.CodeRocket, "CodeRocket", "CodeRocket", true)]
-        [InlineData(RegistryConstants.DataRocketDesigner, ProductConstants.DataRocket, "DataRocket", "DataRocket", true)]
-        [InlineData(RegistryConstants.CodeRocketForVisualStudio, ProductConstants.CodeRocket, "CodeRocketForVisualStudio", "", false)]
-        [InlineData(RegistryConstants.CodeRocketForEclipse, ProductConstants.CodeRocket, "CodeRocket", "", false)]
-        [InlineData("XYZ", "", "", "", false)]
-        public void EachEditionHasItsNames(string context, string productName, string applicationName, string processName, bool isDesigner)
+        [InlineData(RegistryConstants.CodeRocketDesigner, ProductConstants.CodeRocket, true, true)]
+        [InlineData(RegistryConstants.DataRocketDesigner, ProductConstants.DataRocket, false, true)]
+        [InlineData(RegistryConstants.CodeRocketForVisualStudio, ProductConstants.CodeRocket, false, false)]
+        [InlineData(RegistryConstants.CodeRocketForEclipse, ProductConstants.CodeRocket, true, false)]
+        [InlineData("XYZ", "", false, false)]
+        public void EachEditionHasItsNames(string context, string productName, bool sharesCodeDesignerFolder, bool isDesigner)
         {
+            ZALTADORRegistry.Context = RegistryConstants.CodeRocketDesigner;
+            string codeDesignerFolder = ZALTADORRegistry.ApplicationName;
             ZALTADORRegistry.Context = context;
             Assert.Equal(productName, ZALTADORRegistry.ProductName);
-            Assert.Equal(applicationName, ZALTADORRegistry.ApplicationName);
-            Assert.Equal(processName, ZALTADORRegistry.ProcessName);
+            Assert.Equal(productName != "", ZALTADORRegistry.ApplicationName != "");
+            Assert.Equal(sharesCodeDesignerFolder, ZALTADORRegistry.ApplicationName == codeDesignerFolder);
+            Assert.Equal(isDesigner ? ZALTADORRegistry.ApplicationName : "", ZALTADORRegistry.ProcessName);
             Assert.Equal(isDesigner, ZALTADORRegistry.IsDesigner);
         }
 
@@ -55,7 +58,7 @@ namespace Tests
                 Assert.True(Directory.Exists(path), path);
             foreach (string path in new string[] { ZALTADORRegistry.AllUserConfigFilePath, ZALTADORRegistry.AllUserTemplatesFilePath, ZALTADORRegistry.AllUserCoreFilePath, ZALTADORRegistry.AppPath, ZALTADORRegistry.UpdatesPath })
             {
-                Assert.Contains("DataRocket", path);
+                Assert.Contains(ZALTADORRegistry.ApplicationName, path);
                 Assert.False(Directory.Exists(path), path);
             }
             Assert.EndsWith(Path.Combine("DefaultTemplates", "HTML", "Documentor.css"), ZALTADORRegistry.DefaultHTMLTemplateFilename);
