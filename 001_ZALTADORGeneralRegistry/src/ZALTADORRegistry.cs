@@ -17,7 +17,7 @@ namespace ZALTADOR.General.Registry
         {
             get 
             {
-                String path = Environment.SpecialFolder.ApplicationData + "";
+                String path = "";
                 path = System.IO.Path.Combine(path, ApplicationName);
                 return path; 
             }
