@@ -24,7 +24,7 @@ namespace UpdateChecker
         {
             // The registry context must be set first because the next line copies it into the
             // validator.
-            ZALTADORRegistry.Context = PxcXctx.UPDATE;
+            ZALTADORRegistry.Context = EditionContext.UPDATE;
             Validator.Context = ZALTADORRegistry.Context;
 
             // If validation fails the program exits without any message.

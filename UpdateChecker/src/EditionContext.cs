@@ -5,7 +5,7 @@ namespace UpdateChecker
     /// <summary>
     /// The edition context this checker is built for.
     /// </summary>
-    static class PxcXctx
+    static class EditionContext
     {
         public const string UPDATE = RegistryConstants.CodeRocketDesigner;
     }
