@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace ClipboardManager {
@@ -8,12 +7,10 @@ namespace ClipboardManager {
     public class ExtensibleData {
         private Hashtable extensibleData;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public ExtensibleData() {
             extensibleData = new Hashtable();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddData(string key, string value) {
             try {
                 // On a duplicate key, Hashtable.Add throws ArgumentException; the first value is
@@ -24,7 +21,6 @@ namespace ClipboardManager {
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public string[] GetKeys() {
             // Key order follows the Hashtable and is unspecified. An empty table gives an empty
             // array.
@@ -33,7 +29,6 @@ namespace ClipboardManager {
             return keys;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public string GetData(string key) {
             try {
                 // A missing key makes the Hashtable indexer return null rather than throw, so
@@ -45,7 +40,6 @@ namespace ClipboardManager {
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public int Count() {
             int value = extensibleData.Count;
             return value;
@@ -54,7 +48,6 @@ namespace ClipboardManager {
         private static DataFormats.Format format = null;
 
         public static DataFormats.Format Format {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get {
                 // The format is registered on first use and then cached, so later reads return the
                 // same format.

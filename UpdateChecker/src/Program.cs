@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Diagnostics;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using ZALTADOR.General.Utils;
 using ZALTADOR.General.Registry;
@@ -19,7 +18,6 @@ namespace UpdateChecker
         /// The main entry point for the application.
         /// </summary>
         [STAThread]
-        [MethodImpl(MethodImplOptions.NoInlining)]
         static void Main()
         {
             // The registry context must be set first because the next line copies it into the

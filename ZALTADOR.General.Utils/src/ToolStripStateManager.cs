@@ -4,7 +4,6 @@ using System.Xml;
 using System.Windows.Forms;
 using System.IO;
 using System.Security;
-using System.Runtime.CompilerServices;
 
 namespace ZALTADOR.General.Utils {
 	public class ToolStripStateManager {
@@ -14,7 +13,6 @@ namespace ZALTADOR.General.Utils {
 
 		#region " Constructors ====================================================== "
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public ToolStripStateManager(String f,ToolStripContainer tsc) {
 			filename = f;
 			toolStripContainer = tsc;
@@ -36,12 +34,10 @@ namespace ZALTADOR.General.Utils {
 
 		#region " Methods =========================================================== "
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void AddToolStrip(ToolStrip toolStrip) {
 			toolStrips.Add(toolStrip);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void Save() {
 			XmlDocument doc = new XmlDocument();
 			XmlElement root = doc.CreateElement("ToolStrips");
@@ -88,7 +84,6 @@ namespace ZALTADOR.General.Utils {
 			catch( XmlException ) { /* swallow */ }
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void Load() {
 			XmlDocument doc = new XmlDocument();
 			// Any file, path, access or XML error ends the load quietly. Strips restored before
@@ -148,7 +143,6 @@ namespace ZALTADOR.General.Utils {
 
 		#region " Private ============================================================ "
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private ToolStrip GetToolStripByTag(String tag) {
 			// The first match wins. Strips sharing a tag all resolve to the earliest one in the
 			// list: top, bottom, left, right, then any added later.
