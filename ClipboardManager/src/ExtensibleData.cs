@@ -41,8 +41,7 @@ namespace ClipboardManager {
         }
 
         public int Count() {
-            int value = extensibleData.Count;
-            return value;
+            return extensibleData.Count;
         }
 
         private static DataFormats.Format format = null;

@@ -34,7 +34,7 @@ namespace UpdateChecker
                 {
                     try
                     {
-                        Process.Start(@Path.Combine(ZALTADORRegistry.AppPath, ZALTADORRegistry.UpdateFilename));
+                        Process.Start(Path.Combine(ZALTADORRegistry.AppPath, ZALTADORRegistry.UpdateFilename));
                     }
                     catch (Exception ex)
                     {
@@ -57,7 +57,7 @@ namespace UpdateChecker
                             {
                                 try
                                 {
-                                    Process.Start(@Path.Combine(ZALTADORRegistry.AppPath, ZALTADORRegistry.UpdateFilename));
+                                    Process.Start(Path.Combine(ZALTADORRegistry.AppPath, ZALTADORRegistry.UpdateFilename));
                                 }
                                 catch (Exception ex)
                                 {
